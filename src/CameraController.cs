@@ -30,10 +30,11 @@ public class CameraController : MonoBehaviour
     }
 
     /// <summary>
-    /// Input System message for the CameraMove action. deltaX keeps its last value between calls.
+    /// Input System message for the CameraMove action. deltaX is zero while the right button is up.
     /// </summary>
     private void OnCameraMove(InputValue value)
     {
+        deltaX = 0;
         // check if right mouse button is pressed
         if (Mouse.current.rightButton.isPressed)
         {
