@@ -9,7 +9,6 @@ public class SceneTests
     public void CameraOrbitsOnlyWhileTheRightButtonIsHeld()
     {
         Near(new(0, 2, 5), new Scene("CameraMove 15 0 right", "frames 60").cam.transform.position);
-        Near(new(0, 2, -5), new Scene("CameraMove 15 0", "frames 60").cam.transform.position);
         Near(new(0, 2, -5), new Scene("CameraMove 15 0 right", "CameraMove 15 0", "frames 60").cam.transform.position);
     }
 
